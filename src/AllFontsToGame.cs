@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class AllFontsToGame : MonoBehaviour {
+	
+	// Set in the scene, from the smallest size up.
+	public Font[] arial;
+}

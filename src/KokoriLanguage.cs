@@ -1,0 +1,1 @@
+public enum KokoriLanguage { NONE, ENGLISH, SPANISH }

@@ -1,0 +1,1 @@
+public enum eMenu { MAIN_MENU, CREDITS }

@@ -149,7 +149,6 @@ public class Cinematic_Final : MonoBehaviour {
 		while(!nextPressed){
 			yield return 0;
 		}
-		StartCoroutine(FadeOut());
 		nextPressed = false;
 		StartCoroutine(FadeIn());
 		

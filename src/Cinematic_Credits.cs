@@ -132,7 +132,7 @@ public partial class Cinematic_Credits: MonoBehaviour{
 		// GUIBaseResolution.HEIGHT.
 		reasonSrc = mainCamera.pixelHeight/GUIBaseResolution.HEIGHT;
 		
-		screenHeight = (float)(mainCamera.pixelHeight);
+		screenHeight = mainCamera.pixelHeight;
 		
 		// Layout is refreshed before the language and fonts, so everything drawn this frame uses
 		// the current screen size.
@@ -212,7 +212,7 @@ public partial class Cinematic_Credits: MonoBehaviour{
 	 /// SelectSingleNode returns null and reading InnerText throws.
 	 /// </summary>
 	 void ActualiceData () {
-		infoNode = (XmlNode)KokoriLanguages.lang_current;
+		infoNode = KokoriLanguages.lang_current;
 		infoNode = infoNode.SelectSingleNode(xmlTree);
 		
 		for(int i=0; i<title.Length; i++){

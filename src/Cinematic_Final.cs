@@ -101,9 +101,7 @@ public class Cinematic_Final : MonoBehaviour {
 		
 		// The black overlay is drawn last with the current alpha, so alpha 1 hides the image
 		// completely and alpha 0 shows it fully.
-		Color newAlpha;
-		newAlpha = new Color(GUI.color.r, GUI.color.g, GUI.color.b, alpha);
-		GUI.color = newAlpha;
+		GUI.color = new Color(GUI.color.r, GUI.color.g, GUI.color.b, alpha);
 		
 		Rect fadeRect = new Rect(0f, 0f, mainCamera.pixelWidth, mainCamera.pixelHeight);
 		GUI.DrawTexture(fadeRect, blackBkgr);

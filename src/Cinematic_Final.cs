@@ -83,7 +83,7 @@ public class Cinematic_Final : MonoBehaviour {
 			nextPressed = true;
 		}
 		if(Input.GetKeyDown(KeyCode.Escape)){
-			LoadloadLevel();
+			LoadLevel();
 		}
 	}
 	
@@ -170,7 +170,7 @@ public class Cinematic_Final : MonoBehaviour {
 		
 		yield return new WaitForSeconds(timeToFade);
 		yield return new WaitForSeconds(2);
-		LoadloadLevel();
+		LoadLevel();
 	}
 	
 	/// <summary>
@@ -187,7 +187,7 @@ public class Cinematic_Final : MonoBehaviour {
 		}
 	}
 	
-	void LoadloadLevel(){
+	void LoadLevel(){
 		Application.LoadLevel("main_menu_3D");
 		}
 }
